@@ -1,0 +1,16 @@
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.Configuration.UserSecrets;
+
+namespace BrivaTec.Project.LK.Server.SyteLix.Models
+{
+    /// <summary>
+    /// SQL 連線設定
+    /// </summary>
+    public class SqlConnectionConfiguration
+    {
+        /// <summary>
+        /// Value
+        /// </summary>
+        public string Value { get; }
+    }
+}
