@@ -6,7 +6,6 @@ using System.Net.Http.Json;
 using BrivaTec.Project.LK.Server.SyteLix.Services.MIS;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using BrivaTec.Project.LK.Server.Models;
 
 namespace BrivaTec.Project.LK.Server.SyteLix.Services
 {
@@ -19,7 +18,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services
 
             IEnumerable<MenuInfo> IEnumerableMenu = new List<MenuInfo>
                 {
-                    new MenuInfo{ cSMID = 99999, menuName = new SyncfusionLocalizer().Get("MenuName99999"), isClicked = false, enabled = "Y", sortID = 999998, pSMID = 0, menuPath = ""},
+                    new MenuInfo{ MenuId = "99999", MenuName = new SyncfusionLocalizer().Get("MenuName99999"), isClicked = false, Enabled = "Y", ParentMenuId = "0", PageName = ""},
                 };
             
             return IEnumerableMenu;

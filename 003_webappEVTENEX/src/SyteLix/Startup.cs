@@ -15,12 +15,20 @@ using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Options;
 using BrivaTec.Project.LK.Server.SyteLix.Services;
 using BrivaTec.Project.LK.Server.SyteLix.Shared;
+using BrivaTec.Project.LK.Server.SyteLix.Services.MIS;
+using MatBlazor;
+using Microsoft.AspNetCore.Authentication.Cookies;
 using Syncfusion.Blazor;
 
 namespace BrivaTec.Project.LK.Server.SyteLix
 {
     public class Startup
     {
+        public Startup(Microsoft.Extensions.Configuration.IConfiguration configuration)
+        {
+            Configuration = configuration;
+        }
+
         public Microsoft.Extensions.Configuration.IConfiguration Configuration { get; }
         public void ConfigureServices(IServiceCollection services)
         {
@@ -62,6 +70,9 @@ namespace BrivaTec.Project.LK.Server.SyteLix
             });
             services.AddSession();
             services.AddScoped<MenuService, MenuService>();
+            services.AddScoped<IMisService, MisDbDapperService>();
+            services.AddMatToaster();
+            services.AddAuthentication(CookieAuthenticationDefaults.AuthenticationScheme).AddCookie();
 
             services.AddHttpClient();
 
@@ -90,6 +101,8 @@ namespace BrivaTec.Project.LK.Server.SyteLix
 
             app.UseStaticFiles();
             app.UseRouting();
+            app.UseAuthentication();
+            app.UseAuthorization();
 
             app.UseRequestLocalization();
 
@@ -103,6 +116,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix
             app.UseEndpoints(endpoints =>
             {
                 endpoints.MapControllers();
+                endpoints.MapRazorPages();
                 endpoints.MapBlazorHub();
                 endpoints.MapFallbackToPage("/_Host");
             });

@@ -3,7 +3,7 @@ using BrivaTec.Project.LK.Server.SyteLix.Models.MIS;
 
 namespace BrivaTec.Project.LK.Server.SyteLix.Models
 {
-    public class MyDbContext : DbContext
+    public partial class MyDbContext : DbContext
     {
         public MyDbContext()
         {
@@ -11,13 +11,6 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Models
         public MyDbContext(DbContextOptions<MyDbContext> options) : base(options)
         {
         }
-
-        /* 公用參數 */
-        public DbSet<MisCkind> MisCkind { get; set; }
-        public DbSet<MisCode> MisCode { get; set; }
-        public DbSet<SecUser> SecUser { get; set; }
-
-        public virtual DbSet<Holuser> Holuser { get; set; }
 
         protected override void OnModelCreating(ModelBuilder modelBuilder)
         {

@@ -1,8 +1,7 @@
 namespace BrivaTec.Project.LK.Server.SyteLix.Models
 {
-    public class SqlConnectionConfiguration
+    public partial class SqlConnectionConfiguration
     {
         public SqlConnectionConfiguration(string value) => Value = value;
-        public string Value { get; }
     }
 }

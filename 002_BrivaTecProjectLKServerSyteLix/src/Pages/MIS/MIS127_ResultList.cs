@@ -9,13 +9,10 @@ using System.Threading.Tasks;
 using BrivaTec.Project.LK.Server.SyteLix.Data;
 using BrivaTec.Project.LK.Server.SyteLix.Models.MIS;
 using BrivaTec.Project.LK.Server.SyteLix.Services.MIS;
-using BrivaTec.Project.LK.Server.SyteLix.MyComponents;
 using Microsoft.Extensions.Hosting;
 using MatBlazor;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Routing;
-using Blazored.Modal;
-using Blazored.Modal.Services;
 
 
 namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
@@ -317,7 +314,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             if (secuser != null && string.IsNullOrEmpty(secuser.UserNo) == false)
             {
                 _index = secUsers.FindIndex(a => a.UserNo == secuser.UserNo);
-                tempSec = new SecUser(secuser.UserNo, secuser.UserName, secuser.Pwd, secuser.PwdDecrypt, secuser.PFacno, secuser.Email, secuser.PDepno,
+                tempSec = new SecUser(secuser.UserNo, secuser.UserName, secuser.Pwd, secuser.PwdDecrypt, secuser.Email, secuser.PFacno, secuser.PDepno,
                                 secuser.Enabled, secuser.UType, secuser.UClass, secuser.ProTitle, secuser.Sex, secuser.c_UserNoName);
 
                 snackBar = true;

@@ -765,7 +765,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
             return parameters;
         }
 
-        public async Task<(SecUser? _oSecUser,string sMsg)> CheckAsync_SecUser(string account, string password,int nOperationType)
+        public async Task<(SecUser, string)> CheckAsync_SecUser(string account, string password,int nOperationType)
         {
             using (IDbConnection con = new SqlConnection(_connectionString))
             {
@@ -796,6 +796,21 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
 
                 return (_oSecUser: _retoSecUser, sMsg: "");
 
+            }
+        }
+
+        public async Task<SecUser> Get_SecUser(string arg_userNo)
+        {
+            try
+            {
+                using (SqlConnection conn = new SqlConnection(_connectionString))
+                {
+                    return (await conn.QueryAsync<SecUser>("SP_SecUser_R", SetParmeters_SecUser_R(new SecUser { UserNo = arg_userNo }, 4), commandType: CommandType.StoredProcedure)).SingleOrDefault();
+                }
+            }
+            catch (Exception e)
+            {
+                throw new System.Net.Http.HttpRequestException(e.Message);
             }
         }
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using BrivaTec.Project.LK.Server.SyteLix.Models.MIS;
-using BrivaTec.Project.LK.Server.Models;
 
 namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
 {
@@ -21,7 +20,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
         {
             var query = (from d in this.SSLDbContextInstance.Holuser
                          where
-                         d.fnSID == id
+                         d.HoluserId == id
                          select d);
             return await query.FirstOrDefaultAsync();
         }
@@ -56,7 +55,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
         public async Task<(Holuser, string)> CheckUser(string account, string password)
         {
             var query = (from d in this.SSLDbContextInstance.Holuser
-                         where d.cfName == account
+                         where d.Account == account
                          select d);
 
             var result = await query.FirstOrDefaultAsync();

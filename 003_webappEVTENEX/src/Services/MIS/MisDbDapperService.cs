@@ -623,22 +623,6 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
             }
         }
 
-        public async Task<SecUser> Get_SecUser(string arg_userNo)
-        {
-            try
-            {
-                string sSQL = $"SELECT xuser_no xuser_account, xuser_name, xemail_account FROM SIS.SisUser WHERE xuser_no = @arg_userNo";
-                using (SqlConnection conn = new SqlConnection(_connectionString))
-                {
-                    return (await conn.QueryAsync<SecUser>(sSQL, new { arg_userNo })).SingleOrDefault();
-                }
-            }
-            catch (Exception e)
-            {
-                throw new HttpRequestException(e.Message);
-            }
-        }
-
         public async Task<(SecUser, string)> CheckAsync_SecUser(string account, string password, int nOperationType)
         {
             try

@@ -17,7 +17,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Shared
         }
         public void GetIsClicked(MenuInfo mn)
         {
-            menuListP.FirstOrDefault(x => x.menuName.Equals(mn.menuName)).isClicked = !menuListP.FirstOrDefault(x => x.menuName.Equals(mn.menuName)).isClicked;
+            menuListP.FirstOrDefault(x => x.MenuName.Equals(mn.MenuName)).isClicked = !menuListP.FirstOrDefault(x => x.MenuName.Equals(mn.MenuName)).isClicked;
 
         }
     }

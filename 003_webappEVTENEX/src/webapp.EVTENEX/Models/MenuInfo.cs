@@ -39,5 +39,10 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Models
         /// 啟用
         /// </summary>
         public string Enabled { get; set; }
+
+        /// <summary>
+        /// 已展開
+        /// </summary>
+        public bool isClicked { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Models
     /// <summary>
     /// MyDbContext
     /// </summary>
-    public class MyDbContext : DbContext
+    public partial class MyDbContext : DbContext
     {
         /// <summary>
         /// MisCkind
@@ -31,11 +31,5 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Models
         /// Holuser
         /// </summary>
         public virtual DbSet<Holuser> Holuser { get; set; } 
-
-        /// <summary>
-        /// OnModelCreating
-        /// </summary>
-        protected override void OnModelCreating(ModelBuilder modelBuilder){
-        }
     }
 }

@@ -6,7 +6,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Models
     /// <summary>
     /// SQL 連線設定
     /// </summary>
-    public class SqlConnectionConfiguration
+    public partial class SqlConnectionConfiguration
     {
         /// <summary>
         /// Value

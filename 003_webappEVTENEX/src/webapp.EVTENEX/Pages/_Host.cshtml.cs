@@ -41,7 +41,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages{
 
                 this.Msg = "登入成功!";
 
-                return new RedirectToPageResult("../Index"); //避開錯誤 執行登入成功後，會先顯示 "登入成功"，再跳到首頁時卻在頁面上顯示 Login-Page。
+                return new RedirectToPageResult("/_Host"); //避開錯誤 執行登入成功後，會先顯示 "登入成功"，再跳到首頁時卻在頁面上顯示 Login-Page。
             }
 
             this.Msg = "登入失敗!";

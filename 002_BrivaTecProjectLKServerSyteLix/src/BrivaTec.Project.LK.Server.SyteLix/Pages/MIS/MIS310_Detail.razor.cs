@@ -247,7 +247,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             if (miscode != null && !string.IsNullOrEmpty(miscode.Ckind) && !string.IsNullOrEmpty(miscode.Code))
             {
                 _index = misCodes.FindIndex(a => a.Ckind == miscode.Ckind && a.Code == miscode.Code);
-                tempMis = new MisCode(miscode.Ckind, miscode.Code, miscode.Cdesc, miscode.Status, miscode.Cdesc_e, miscode.Cdesc_j, miscode.Cdesc_o, miscode.Cdesc_s, miscode.Memo);
+                tempMis = new MisCode(miscode.Ckind, miscode.Code, miscode.Cdesc, miscode.Status, miscode.Cdesc_s, miscode.Cdesc_e, miscode.Cdesc_j, miscode.Cdesc_o, miscode.Memo);
                 snackBar = true;
                 Task.Run(() => MisService.DeleteAsync_MisCode(miscode));
                 misCodes.RemoveAll(x => x.Ckind == miscode.Ckind && x.Code == miscode.Code);

@@ -26,6 +26,19 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Models.MIS
         public string Cdesc_j { get; set; }
         public string Cdesc_o { get; set; }
         public string Memo { get; set; }
+        public MisCode() { }
+        public MisCode(string ckind, string code, string cdesc, string status, string cdesc_s, string cdesc_e, string cdesc_j, string cdesc_o, string memo)
+        {
+            Ckind = ckind;
+            Code = code;
+            Cdesc = cdesc;
+            Status = status;
+            Cdesc_s = cdesc_s;
+            Cdesc_e = cdesc_e;
+            Cdesc_j = cdesc_j;
+            Cdesc_o = cdesc_o;
+            Memo = memo;
+        }
         public MisCode Clone()
         {
             return (MisCode)MemberwiseClone();

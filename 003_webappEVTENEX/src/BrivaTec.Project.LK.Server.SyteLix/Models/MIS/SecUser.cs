@@ -25,6 +25,24 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Models.MIS
         public string ProTitle { get; set; }
         public string Sex { get; set; }
         public string c_UserNoName { get; set; }
+        public SecUser() { }
+        public SecUser(string userNo, string userName, string pwd, string pwdDecrypt, string email, string pFacno, string pDepno,
+                       string enabled, string uType, short? uClass, string proTitle, string sex, string c_userNoName)
+        {
+            UserNo = userNo;
+            UserName = userName;
+            Pwd = pwd;
+            PwdDecrypt = pwdDecrypt;
+            Email = email;
+            PFacno = pFacno;
+            PDepno = pDepno;
+            Enabled = enabled;
+            UType = uType;
+            UClass = uClass;
+            ProTitle = proTitle;
+            Sex = sex;
+            c_UserNoName = c_userNoName;
+        }
         public SecUser Clone()
         {
             return (SecUser)MemberwiseClone();

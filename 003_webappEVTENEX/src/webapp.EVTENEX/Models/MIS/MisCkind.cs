@@ -6,7 +6,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Models.MIS
     /// <summary>
     /// 大類
     /// </summary>
-    public class MisCkind : ICloneable
+    public partial class MisCkind : ICloneable
     {
         /// <summary>
         /// 類別代號

@@ -6,7 +6,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Models.MIS
     /// <summary>
     /// 部門
     /// </summary>
-    public class MisDept : ICloneable
+    public partial class MisDept : ICloneable
     {
         /// <summary>
         /// 事業單位代號

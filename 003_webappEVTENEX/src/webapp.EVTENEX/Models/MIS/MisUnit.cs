@@ -6,7 +6,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Models.MIS
     /// <summary>
     /// 單位
     /// </summary>
-    public class MisUnit : ICloneable
+    public partial class MisUnit : ICloneable
     {
         /// <summary>
         /// 事業單位代號

@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using Microsoft.Extensions.Configuration;
+using Npgsql;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SyteLix.Tests
+{
+    /// <summary>A fresh test database with the program's schema, emptied before each test class that asks for it.</summary>
+    public static class Database
+    {
+        private const string Server = "Host=localhost;Port=5432;Username=sytelix;Password=sytelix";
+        public const string ConnectionString = Server + ";Database=sytelix_test;Pooling=false";
+        private static readonly Lazy<bool> Created = new Lazy<bool>(Create);
+
+        public static IConfiguration Configuration => new ConfigurationBuilder()
+            .AddInMemoryCollection(new Dictionary<string, string> { ["ConnectionStrings:DefaultConnection"] = ConnectionString })
+            .Build();
+
+        private static bool Create()
+        {
+            using (var admin = new NpgsqlConnection(Server + ";Database=postgres;Pooling=false"))
+            {
+                admin.Open();
+                new NpgsqlCommand("DROP DATABASE IF EXISTS sytelix_test WITH (FORCE)", admin).ExecuteNonQuery();
+                new NpgsqlCommand("CREATE DATABASE sytelix_test", admin).ExecuteNonQuery();
+            }
+            Execute(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "schema.sql")));
+            return true;
+        }
+
+        /// <summary>Empties every table.</summary>
+        public static void Reset()
+        {
+            _ = Created.Value;
+            Execute("TRUNCATE misunit, misdept, misckind, miscode, misgrp, secuser, secgrp");
+        }
+
+        public static void Execute(string sql)
+        {
+            using var con = new NpgsqlConnection(ConnectionString);
+            con.Open();
+            new NpgsqlCommand(sql, con).ExecuteNonQuery();
+        }
+
+        public static object Scalar(string sql)
+        {
+            using var con = new NpgsqlConnection(ConnectionString);
+            con.Open();
+            var value = new NpgsqlCommand(sql, con).ExecuteScalar();
+            return value is DBNull ? null : value;
+        }
+
+        /// <summary>Waits for a condition that a page's background save makes true.</summary>
+        public static void Eventually(Func<bool> condition)
+        {
+            for (var i = 0; i < 100 && !condition(); i++) Thread.Sleep(50);
+            Assert.True(condition());
+        }
+    }
+}
