@@ -2,15 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
+using System.Data.Common;
+using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.Configuration;
-using Npgsql;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace SyteLix.Tests
 {
-    /// <summary>A fresh test database with the program's schema, emptied before each test class that asks for it.</summary>
+    /// <summary>A fresh test database with the program's schema, reached through the program's own connection class.</summary>
     public static class Database
     {
         private const string Server = "Host=localhost;Port=5432;Username=sytelix;Password=sytelix";
@@ -23,11 +24,11 @@ namespace SyteLix.Tests
 
         private static bool Create()
         {
-            using (var admin = new NpgsqlConnection(Server + ";Database=postgres;Pooling=false"))
+            using (var admin = new SqlConnection(Server + ";Database=postgres;Pooling=false"))
             {
                 admin.Open();
-                new NpgsqlCommand("DROP DATABASE IF EXISTS sytelix_test WITH (FORCE)", admin).ExecuteNonQuery();
-                new NpgsqlCommand("CREATE DATABASE sytelix_test", admin).ExecuteNonQuery();
+                Command(admin, "DROP DATABASE IF EXISTS sytelix_test WITH (FORCE)").ExecuteNonQuery();
+                Command(admin, "CREATE DATABASE sytelix_test").ExecuteNonQuery();
             }
             Execute(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "schema.sql")));
             return true;
@@ -42,17 +43,24 @@ namespace SyteLix.Tests
 
         public static void Execute(string sql)
         {
-            using var con = new NpgsqlConnection(ConnectionString);
+            using var con = new SqlConnection(ConnectionString);
             con.Open();
-            new NpgsqlCommand(sql, con).ExecuteNonQuery();
+            Command(con, sql).ExecuteNonQuery();
         }
 
         public static object Scalar(string sql)
         {
-            using var con = new NpgsqlConnection(ConnectionString);
+            using var con = new SqlConnection(ConnectionString);
             con.Open();
-            var value = new NpgsqlCommand(sql, con).ExecuteScalar();
+            var value = Command(con, sql).ExecuteScalar();
             return value is DBNull ? null : value;
+        }
+
+        private static DbCommand Command(DbConnection con, string sql)
+        {
+            var command = con.CreateCommand();
+            command.CommandText = sql;
+            return command;
         }
 
         /// <summary>Waits for a condition that a page's background save makes true.</summary>

@@ -25,7 +25,7 @@ namespace SyteLix.Tests
         {
             var client = factory.CreateClient();
 
-            var home = await client.GetStringAsync("/");
+            var home = await Get(client, "/");
 
             Assert.Contains("SyteLix 基本資料維護", home);
             Assert.Contains("請輸入帳密驗證", home);
@@ -43,9 +43,9 @@ namespace SyteLix.Tests
 
             Assert.Contains("你好, demo-user!", home);
             Assert.Contains("登出", home);
-            var signedOut = await client.GetStringAsync("/Logout");
+            var signedOut = await Get(client, "/Logout");
             Assert.Contains("請輸入帳密驗證", signedOut);
-            Assert.DoesNotContain("你好, demo-user!", await client.GetStringAsync("/"));
+            Assert.DoesNotContain("你好, demo-user!", await Get(client, "/"));
         }
 
         [Fact]
@@ -56,7 +56,7 @@ namespace SyteLix.Tests
             var page = await SignIn(client, "demo-user", "wrong");
 
             Assert.Contains("登入失敗!", page);
-            Assert.DoesNotContain("你好, demo-user!", await client.GetStringAsync("/"));
+            Assert.DoesNotContain("你好, demo-user!", await Get(client, "/"));
         }
 
         [Fact]
@@ -74,6 +74,8 @@ namespace SyteLix.Tests
             Assert.Matches("<option value=\"en-US\" selected", page);
         }
 
+        private static async Task<string> Get(HttpClient client, string url) => WebUtility.HtmlDecode(await client.GetStringAsync(url));
+
         private static async Task<string> SignIn(HttpClient client, string username, string password)
         {
             var login = await client.GetStringAsync("/Login");
@@ -84,7 +86,7 @@ namespace SyteLix.Tests
                 ["Password"] = password,
                 ["__RequestVerificationToken"] = token,
             }));
-            return await response.Content.ReadAsStringAsync();
+            return WebUtility.HtmlDecode(await response.Content.ReadAsStringAsync());
         }
     }
 }
