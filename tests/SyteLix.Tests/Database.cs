@@ -15,7 +15,8 @@ namespace SyteLix.Tests
     public static class Database
     {
         private const string Server = "Host=localhost;Port=5432;Username=sytelix;Password=sytelix";
-        public const string ConnectionString = Server + ";Database=sytelix_test;Pooling=false";
+        private static readonly string Name = Environment.GetEnvironmentVariable("SYTELIX_TEST_DB") ?? "sytelix_test";
+        public static readonly string ConnectionString = Server + ";Database=" + Name + ";Pooling=false";
         private static readonly Lazy<bool> Created = new Lazy<bool>(Create);
 
         public static IConfiguration Configuration => new ConfigurationBuilder()
@@ -27,8 +28,8 @@ namespace SyteLix.Tests
             using (var admin = new SqlConnection(Server + ";Database=postgres;Pooling=false"))
             {
                 admin.Open();
-                Command(admin, "DROP DATABASE IF EXISTS sytelix_test WITH (FORCE)").ExecuteNonQuery();
-                Command(admin, "CREATE DATABASE sytelix_test").ExecuteNonQuery();
+                Command(admin, $"DROP DATABASE IF EXISTS {Name} WITH (FORCE)").ExecuteNonQuery();
+                Command(admin, $"CREATE DATABASE {Name}").ExecuteNonQuery();
             }
             Execute(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "schema.sql")));
             return true;

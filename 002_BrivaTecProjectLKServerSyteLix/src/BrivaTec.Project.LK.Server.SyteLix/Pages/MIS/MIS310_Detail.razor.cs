@@ -189,6 +189,30 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
                 dialog.CloseComponent();
             }));
             builder.CloseComponent();
+            builder.AddMarkupContent(110, "\r\n\r\n");
+
+            // undo snackbar
+            builder.OpenComponent<MatSnackbar>(111);
+            builder.AddAttribute(112, "Leading", true);
+            builder.AddAttribute(113, "IsOpen", snackBar);
+            builder.AddAttribute(114, "IsOpenChanged", EventCallback.Factory.Create<bool>(this, value => snackBar = value));
+            builder.AddAttribute(115, "ChildContent", (RenderFragment)(snackbar =>
+            {
+                snackbar.OpenComponent<MatSnackbarContent>(116);
+                snackbar.AddAttribute(117, "ChildContent", (RenderFragment)(content => content.AddMarkupContent(118, "代碼 已刪除..")));
+                snackbar.CloseComponent();
+                snackbar.OpenComponent<MatSnackbarActions>(119);
+                snackbar.AddAttribute(120, "ChildContent", (RenderFragment)(actions =>
+                {
+                    actions.OpenComponent<MatButton>(121);
+                    actions.AddAttribute(122, "Raised", true);
+                    actions.AddAttribute(123, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, UndoDelete));
+                    actions.AddAttribute(124, "ChildContent", (RenderFragment)(text => text.AddMarkupContent(125, "復原")));
+                    actions.CloseComponent();
+                }));
+                snackbar.CloseComponent();
+            }));
+            builder.CloseComponent();
         }
 
         protected override async Task OnInitializedAsync()
@@ -271,7 +295,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             _isEdit = isEdit;
             if (!_isEdit)
             {
-                miscode = new MisCode();
+                miscode = new MisCode { Ckind = _Ckind };
             }
             dialogIsOpen = true;
         }

@@ -753,8 +753,11 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         {
             // Opening the dialog with all the custom properties or used either Show method or setting Visible property to true.
 
-            grpNo = "";
-            grpName = "";
+            if (!isEdit)
+            {
+                grpNo = "";
+                grpName = "";
+            }
             ErrorMessage = "";
             this.IsVisibleParent = true;
         }
