@@ -68,7 +68,7 @@ CREATE TABLE SecUser (
 );
 
 CREATE TABLE SecGrp (
-    "GrpNo"  text NOT NULL REFERENCES MisGrp ("GrpNo") ON DELETE CASCADE,
+    "GrpNo"  text NOT NULL,       -- the group node a user is dropped on (MIS126); removed with its group by SP_MisGrp_CUD
     "UserNo" text NOT NULL REFERENCES SecUser ("UserNo") ON DELETE CASCADE,
     PRIMARY KEY ("GrpNo", "UserNo")
 );
@@ -212,6 +212,7 @@ BEGIN
     ELSIF "OperationType" = 2 THEN
         UPDATE MisGrp SET "GrpName" = grpname WHERE "GrpNo" = grpno;
     ELSIF "OperationType" = 3 THEN
+        DELETE FROM SecGrp WHERE "GrpNo" = grpno;
         DELETE FROM MisGrp WHERE "GrpNo" = grpno;
     END IF;
 END;
