@@ -112,7 +112,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
 
             builder.OpenComponent<MatButton>(8);
             builder.AddAttribute(9, "Raised", true);
-            builder.AddAttribute(10, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, Delete));
+            builder.AddAttribute(10, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, e => _isDelete = true));
             builder.AddAttribute(11, "Icon", "restore_from_trash");
             builder.AddAttribute(12, "title", "刪除");
             builder.CloseComponent();
@@ -329,7 +329,8 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         {
             if (tempSec != null && _index != -1)
             {
-                Task.Run(() => MisService.CreateAsync_SecUser(tempSec));
+                var _restored = tempSec;
+                Task.Run(() => MisService.CreateAsync_SecUser(_restored));
                 secUsers.Insert(_index, tempSec);
                 tempSec = null;
                 _index = -1;

@@ -94,7 +94,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
                 row.AddMarkupContent(40, "\r\n            ");
                 row.OpenComponent<MatButton>(41);
                 row.AddAttribute(42, "Raised", true);
-                row.AddAttribute(43, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, Delete));
+                row.AddAttribute(43, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, e => _isDelete = true));
                 row.AddAttribute(44, "Icon", "restore_from_trash");
                 row.AddAttribute(45, "title", "刪除");
                 row.CloseComponent();
@@ -284,7 +284,8 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         {
             if (tempMis != null && _index != -1)
             {
-                Task.Run(() => MisService.CreateAsync_MisCode(tempMis));
+                var _restored = tempMis;
+                Task.Run(() => MisService.CreateAsync_MisCode(_restored));
                 misCodes.Insert(_index, tempMis);
                 tempMis = null;
                 _index = -1;

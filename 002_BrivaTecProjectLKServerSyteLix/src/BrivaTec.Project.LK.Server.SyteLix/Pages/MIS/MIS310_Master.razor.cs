@@ -99,7 +99,8 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         {
             if (tempMis != null && _index != -1)
             {
-                Task.Run(() => MisService.CreateAsync_MisCkind(tempMis));
+                var _restored = tempMis;
+                Task.Run(() => MisService.CreateAsync_MisCkind(_restored));
                 misCkinds.Insert(_index, tempMis);
                 tempMis = null;
                 _index = -1;
