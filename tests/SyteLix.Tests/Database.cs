@@ -15,8 +15,8 @@ namespace SyteLix.Tests
     public static class Database
     {
         private const string Server = "Host=localhost;Port=5432;Username=sytelix;Password=sytelix";
-        private static readonly string Name = Environment.GetEnvironmentVariable("SYTELIX_TEST_DB") ?? "sytelix_test";
-        public static readonly string ConnectionString = Server + ";Database=" + Name + ";Pooling=false";
+        private const string Name = "sytelix_test";
+        public const string ConnectionString = Server + ";Database=" + Name + ";Pooling=false";
         private static readonly Lazy<bool> Created = new Lazy<bool>(Create);
 
         public static IConfiguration Configuration => new ConfigurationBuilder()

@@ -8,7 +8,6 @@ using BrivaTec.Project.LK.Server.SyteLix.Pages;
 using BrivaTec.Project.LK.Server.SyteLix.Services;
 using BrivaTec.Project.LK.Server.SyteLix.Shared;
 using Bunit;
-using MatBlazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
