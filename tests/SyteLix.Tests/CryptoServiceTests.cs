@@ -15,6 +15,7 @@ namespace SyteLix.Tests
             Assert.True(coded.All(char.IsDigit));
             Assert.Equal(3 * ("Pa55-word!".Length + 1), coded.Length);
             Assert.Equal("Pa55-word!", CryptoService.Decrypt(coded));
+            Assert.Equal("王小明-密碼", CryptoService.Decrypt(CryptoService.Encrypt("王小明-密碼")));
         }
 
         [Fact]
@@ -26,12 +27,14 @@ namespace SyteLix.Tests
         }
 
         [Fact]
-        public void Aes_round_trips_with_the_key_and_refuses_another_key()
+        public void Aes_round_trips_with_the_key_gives_each_message_its_own_ciphertext_and_another_key_does_not_decrypt()
         {
             var coded = CryptoService.AesEncryptBase64("機密資料 secret", "key-1");
 
+            Assert.NotEqual(coded, CryptoService.AesEncryptBase64("機密資料 secret", "key-1"));
             Assert.Equal("機密資料 secret", CryptoService.AesDecryptBase64(coded, "key-1"));
-            Assert.Throws<ArgumentException>(() => CryptoService.AesDecryptBase64(coded, "key-2"));
+            string WithKey2() { try { return CryptoService.AesDecryptBase64(coded, "key-2"); } catch (ArgumentException) { return null; } }
+            Assert.NotEqual("機密資料 secret", WithKey2());
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using BrivaTec.Project.LK.Server.SyteLix;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.Configuration;
 using Xunit;
 
 namespace SyteLix.Tests
@@ -49,7 +50,7 @@ namespace SyteLix.Tests
         }
 
         [Fact]
-        public async Task A_wrong_password_is_refused_on_the_login_page()
+        public async Task A_wrong_password_is_refused_on_the_login_page_and_the_account_is_the_configured_one()
         {
             var client = factory.CreateClient();
 
@@ -57,6 +58,10 @@ namespace SyteLix.Tests
 
             Assert.Contains("登入失敗!", page);
             Assert.DoesNotContain("你好, demo-user!", await Get(client, "/"));
+            var configured = factory.WithWebHostBuilder(b => b.ConfigureAppConfiguration((_, c) =>
+                c.AddInMemoryCollection(new Dictionary<string, string> { ["Login:Password"] = "changed-pw" }))).CreateClient();
+            Assert.Contains("登入失敗!", await SignIn(configured, "demo-user", "<password>"));
+            Assert.Contains("你好, demo-user!", await SignIn(configured, "demo-user", "changed-pw"));
         }
 
         [Fact]

@@ -40,18 +40,18 @@ namespace BrivaTec.Framework
             if (uncodedString == string.Empty || uncodedString == null) return string.Empty;
             var _baseint = GetBase(uncodedString);
             var codedString = AddZero(ToChar(_baseint));
-            var asciiEncoding = new ASCIIEncoding();
-            var ch = asciiEncoding.GetBytes(uncodedString.Substring(0, 1))[0] + _baseint;
+            var bytes = Encoding.UTF8.GetBytes(uncodedString);
+            var ch = bytes[0] + _baseint;
             codedString += AddZero(ToChar(ch));
-            for (var i = 2; i <= uncodedString.Length; i++)
+            for (var i = 2; i <= bytes.Length; i++)
             {
                 if (i % 2 == 0)
                 {
-                    ch = asciiEncoding.GetBytes(uncodedString.Substring(i - 1, 1))[0] + (_baseint + i);
+                    ch = bytes[i - 1] + (_baseint + i);
                 }
                 else
                 {
-                    ch = asciiEncoding.GetBytes(uncodedString.Substring(i - 1, 1))[0] - (_baseint + i);
+                    ch = bytes[i - 1] - (_baseint + i);
                 }
                 codedString += AddZero(ToChar(ch));
             }
@@ -88,7 +88,7 @@ namespace BrivaTec.Framework
                     uncodedString = uncodedString + (Convert.ToChar(ToChar(intTemp + (_baseint + i)))).ToString();
                 }
             }
-            return uncodedString.Trim().ToString();
+            return Encoding.UTF8.GetString(Encoding.Latin1.GetBytes(uncodedString)).Trim().ToString();
         }
 
         private static string AddZero(int baseString)
@@ -143,13 +143,14 @@ namespace BrivaTec.Framework
                 var md5 = new MD5CryptoServiceProvider();
                 var sha256 = new SHA256CryptoServiceProvider();
                 var keybytes = sha256.ComputeHash(Encoding.UTF8.GetBytes(CryptoKey));
-                var ivbytes = md5.ComputeHash(Encoding.UTF8.GetBytes(CryptoKey));
+                var ivbytes = RandomNumberGenerator.GetBytes(16);
                 myAes.Key = keybytes;
                 myAes.IV = ivbytes;
 
                 var SourceBytes = Encoding.UTF8.GetBytes(SourceStr);
                 using (var ms = new MemoryStream())
                 {
+                    ms.Write(ivbytes, 0, ivbytes.Length);
                     using (var cs = new CryptoStream(ms, myAes.CreateEncryptor(), CryptoStreamMode.Write))
                     {
                         cs.Write(SourceBytes, 0, SourceBytes.Length);
@@ -181,7 +182,7 @@ namespace BrivaTec.Framework
                 var md5 = new MD5CryptoServiceProvider();
                 var sha256 = new SHA256CryptoServiceProvider();
                 var keybytes = sha256.ComputeHash(Encoding.UTF8.GetBytes(CryptoKey));
-                var ivbytes = md5.ComputeHash(Encoding.UTF8.GetBytes(CryptoKey));
+                var ivbytes = Convert.FromBase64String(SourceStr)[..16];
                 myAes.Key = keybytes;
                 myAes.IV = ivbytes;
                 var SourceBytes = Convert.FromBase64String(SourceStr);
@@ -189,7 +190,7 @@ namespace BrivaTec.Framework
                 {
                     using (var cs = new CryptoStream(ms, myAes.CreateDecryptor(), CryptoStreamMode.Write))
                     {
-                        cs.Write(SourceBytes, 0, SourceBytes.Length);
+                        cs.Write(SourceBytes, 16, SourceBytes.Length - 16);
                         cs.FlushFinalBlock();
                         EncryptStr = Encoding.UTF8.GetString(ms.ToArray());
                     }

@@ -65,6 +65,11 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
             {
                 return (null, "使用者帳號:" + account + "，帳號不存在");
             }
+            // 判斷密碼是否相符
+            if (result.Password != password)
+            {
+                return (null, "密碼不正確");
+            }
             return (result, "登入成功");
         }
     }

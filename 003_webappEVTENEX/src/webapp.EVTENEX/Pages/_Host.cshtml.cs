@@ -7,10 +7,17 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
+using Microsoft.Extensions.Configuration;
 
 namespace BrivaTec.Project.LK.Server.SyteLix.Pages{
     [AllowAnonymous]
     public class LoginModel : PageModel{
+        private readonly IConfiguration _configuration;
+
+        public LoginModel(IConfiguration configuration){
+            this._configuration = configuration;
+        }
+
         [BindProperty]
         public string Username { get; set; }
 
@@ -28,7 +35,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages{
         public async Task<IActionResult> OnPostAsync()
         {
 
-            if (this.Username == "demo-user" && this.Password == "<password>")
+            if (this.Username == this._configuration["Login:Username"] && this.Password == this._configuration["Login:Password"])
             {
                 var claims = new[] { new Claim(ClaimTypes.Name, this.Username) };
                 var claimsIdentity = new ClaimsIdentity(claims, CookieAuthenticationDefaults.AuthenticationScheme);

@@ -255,8 +255,8 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
                 itemDto = itemDto.Where(r => r.UserNo == account.Trim());
             };
 
-            SecUser secUser = itemDto.FirstOrDefault();
-            if (secUser != null)
+            SecUser secUser = string.IsNullOrEmpty(account) ? null : itemDto.FirstOrDefault();
+            if (secUser != null && BrivaTec.Framework.CryptoService.Decrypt(secUser.Pwd) == password)
             {
                 return Task.FromResult<(SecUser, string)>((secUser, ""));
             }
