@@ -128,19 +128,19 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
         {
             try
             {
-                string sSQL = $"SELECT  xunit_no + '-' + xdept_no as id,xdept_name as name,'false' as isLeaf ,null as pid  ";
+                string sSQL = $"SELECT  A.xunit_no + '-' + xdept_no as id,xdept_name as name,'false' as isLeaf ,null as pid  ";
                 sSQL += $"FROM BIS.SIS.SisUnit_DP A left join BIS.SIS.SisUnit B on a.xunit_no = b.xid ";
-                sSQL += $"WHERE (xis_finish = 0) ";
+                sSQL += $"WHERE (A.xis_finish = 0) ";
+                if (nOperationType > 0)
+                {
+                    sSQL += $"AND ((0 = {nOperationType}) OR (xdept_no = @xdept_no)) ";
+                }
                 sSQL += $"Union all ";
                 sSQL += $"select right(xdatabase,3) + '-' + xgroup_no as id,xgroup_name as name,'true'as isLeaf , right(xdatabase,3) as pid from BIS.SIS.SisGrp ";
                 sSQL += $"WHERE (xis_finish = 0) ";
                 sSQL += $"Union all ";
                 sSQL += $"select right(xdatabase,3) + '-' + xgroup_no + '-' + xuser_no as id, xuser_name as name ,'true' as isLeaf ,right(xdatabase,3) +'-'+ xgroup_no as pid  from BIS.SIS.SisUser ";
                 sSQL += $"WHERE (xis_finish = 0) ";
-                if (nOperationType > 0)
-                {
-                    sSQL += $"AND ((0 = {nOperationType}) OR (xdept_no = @xdept_no)) ";
-                }
                 var p = new DynamicParameters();
                 p.Add("@xdept_no", arg_misdept?.xdept_no);
                 using (SqlConnection conn = new SqlConnection(_connectionString))
@@ -159,7 +159,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
         {
             try
             {
-                string sSQL = "INSERT INTO BIS.dbo.SisCkind(xcode,xparent,xkind_no,xkind_name,xcode_no) VALUES (@xvalue1,@xvalue2,@xcode_no,@xcode_name,@xsql)";
+                string sSQL = "INSERT INTO BIS.dbo.SisCkind(xcode,xparent,xkind_no,xkind_name,xcode_no) VALUES (@xvalue1,@xvalue2,@xkind_no,@xcode_name,@xcode_no)";
                 using (SqlConnection conn = new SqlConnection(_connectionString))
                 {
                     await conn.ExecuteAsync(sSQL, arg_misCkind);
@@ -384,12 +384,12 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
         {
             try
             {
-                string sSQL = $"SELECT tree.id AS [Value], tree.name AS Account,IsLeaf ,u.xEmail_account AS Email|{'@'}@{'@'}  ";
+                string sSQL = $"SELECT tree.id AS [Value], tree.name AS Account,IsLeaf ,u.xEmail_account AS Email, ";
                 sSQL += $"(CASE WHEN xEmail_account IS NULL OR xEmail_account = '' THEN 'True' ELSE 'False' ";
                 sSQL += $"END) AS DisabledRow ,'display: contents ; transform : rotateY(180deg);' AS icon ,'private' AS title, '' AS Action, '' AS Action ";
                 sSQL += $"FROM BIS.SIS.SisUser AS U INNER JOIN ";
-                sSQL += $"(SELECT xunit_no + '-' + xdept_no AS id ,xdept_name AS name ,'false' AS IsLeaf, Null AS pid FROM BIS.SIS.SisUnit_DP ";
-                sSQL += $"left join BIS.SIS.SisUnit on xunit_no = BIS.SIS.SisUnit.xunit_no WHERE (BIS.SIS.SisUnit_DP.xis_finish = 0) ";
+                sSQL += $"(SELECT BIS.SIS.SisUnit_DP.xunit_no + '-' + xdept_no AS id ,xdept_name AS name ,'false' AS IsLeaf, Null AS pid FROM BIS.SIS.SisUnit_DP ";
+                sSQL += $"left join BIS.SIS.SisUnit on BIS.SIS.SisUnit_DP.xunit_no = BIS.SIS.SisUnit.xunit_no WHERE (BIS.SIS.SisUnit_DP.xis_finish = 0) ";
                 sSQL += $"UNION ALL SELECT RIGHT(xdatabase, 3) + '-' + xgroup_no AS id ,xgroup_name AS name ,'true' AS IsLeaf, ";
                 sSQL += $"RIGHT(xdatabase, 3) AS pid FROM BIS.SIS.SisGrp WHERE (xis_finish = 0) UNION ALL SELECT RIGHT(xdatabase, 3) ";
                 sSQL += $"+ '-' + xgroup_no + '-' + xuser_no AS id ,xuser_name AS name ,'true' AS IsLeaf , RIGHT(xdatabase, 3) + '-' + xgroup_no ";
@@ -520,7 +520,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
         {
             try
             {
-                string sSQL = $"SELECT  tree.id AS Value, tree.name AS Account ,IsLeaf ,u.xEmail_account AS Email|{'@'}@{'@'}";
+                string sSQL = $"SELECT  tree.id AS Value, tree.name AS Account ,IsLeaf ,u.xEmail_account AS Email, ";
                 sSQL += $"(CASE WHEN xEmail_account IS NULL OR xEmail_account = '' THEN 'True' ELSE";
                 sSQL += $"'False' END) AS DisabledRow ,'display: contents ; transform : rotateY(180deg);' as icon ,'private' as Title, '' as Action, '' as Action ";
                 sSQL += $"FROM BIS.SIS.SisUser AS U INNER JOIN";
@@ -558,7 +558,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
         {
             try
             {
-                string sSQL = $"SELECT  tree.id AS Value, tree.name AS Account ,IsLeaf ,u.xEmail_account AS Email|{'@'}@{'@'} ";
+                string sSQL = $"SELECT  tree.id AS Value, tree.name AS Account ,IsLeaf ,u.xEmail_account AS Email, ";
                 sSQL += $"(CASE WHEN xEmail_account IS NULL OR xEmail_account = '' THEN 'True' ELSE ";
                 sSQL += $"'False' END) AS DisabledRow ,'display: contents ; transform : rotateY(180deg);' as icon ,'private' as Title, '' as Action, '' as Action ";
                 sSQL += $"FROM BIS.SIS.SisUser AS U INNER JOIN ";
@@ -596,7 +596,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
         {
             try
             {
-                string sSQL = $"SELECT  tree.id AS Value, tree.name AS Account ,IsLeaf ,u.xEmail_account AS Email| '@@' + ";
+                string sSQL = $"SELECT  tree.id AS Value, tree.name AS Account ,IsLeaf ,u.xEmail_account AS Email, ";
                 sSQL += $"(CASE WHEN xEmail_account IS NULL OR xEmail_account = '' THEN 'True' ELSE ";
                 sSQL += $"'False' END) AS DisabledRow ,'display: contents ; transform : rotateY(180deg);' as icon ,'private' as Title, '' as Action, '' as Action ";
                 sSQL += $"FROM BIS.SIS.SisUser AS U INNER JOIN ";
@@ -627,16 +627,16 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
         {
             try
             {
-                string sSQL = $"select top 1 tree.*, ac.id as groupid ,xsCrm  from( ";
+                string sSQL = $"select top 1 tree.*, ac.id as groupid ,tree.xsCrm  from( ";
                 sSQL += $"SELECT xunit_no + '-' + xdept_no as id,xdept_name as name,'false' as IsLeaf , null as pid,right(xunit_no,2) as Idx, xsCrm  ";
                 sSQL += $"FROM BIS.SIS.SisUnit_DP where (xis_finish = 0) ";
                 sSQL += $"Union ALL ";
-                sSQL += $"SELECT right(xdatabase, 3) + '-' + xgroup_no AS id ,xgroup_name AS name ,'true' AS IsLeaf, right(xunit_no,2) AS pid,right(xunit_no,2) + right('0' + b.xdb_no, 2) + right('0' + a.xno, 2)  as Idx ,xsCrm ";
-                sSQL += $"FROM BIS.SIS.SisGrp a  left join BIS.SIS.SisUnit_DP b on right(b.xdatabase, 3) = a.xdatabase AND (xis_finish = 0) ";
+                sSQL += $"SELECT right(a.xdatabase, 3) + '-' + xgroup_no AS id ,xgroup_name AS name ,'true' AS IsLeaf, right(xunit_no,2) AS pid,right(xunit_no,2) + right('0' + b.xdb_no, 2) + right('0' + a.xno, 2)  as Idx ,xsCrm ";
+                sSQL += $"FROM BIS.SIS.SisGrp a  left join BIS.SIS.SisUnit_DP b on right(b.xdatabase, 3) = a.xdatabase AND (b.xis_finish = 0) ";
                 sSQL += $"Union ALL ";
-                sSQL += $"select right(xdatabase, 3) + '-' + xgroup_no + '-' + xuser_no as id, xuser_name as name ,'true' as isLeaf ,right(xdatabase,3) +'-'+ xgroup_no as pid  ";
-                sSQL += $",right(xdatabase,2) + right('0' + b.xdb_no, 2) + right('0' + a.xno, 2) + right('0' + xwork_no, 4)  as Idx ,xsCrm ";
-                sSQL += $" FROM BIS.SIS.SisUser a left join BIS.SIS.SisUnit_DP b on right(b.xdatabase,3) = a.xdatabase AND (xis_finish = 0) ";
+                sSQL += $"select right(a.xdatabase, 3) + '-' + xgroup_no + '-' + xuser_no as id, xuser_name as name ,'true' as isLeaf ,right(a.xdatabase,3) +'-'+ xgroup_no as pid  ";
+                sSQL += $",right(a.xdatabase,2) + right('0' + b.xdb_no, 2) + right('0' + a.xno, 2) + right('0' + xwork_no, 4)  as Idx ,xsCrm ";
+                sSQL += $" FROM BIS.SIS.SisUser a left join BIS.SIS.SisUnit_DP b on right(b.xdatabase,3) = a.xdatabase AND (b.xis_finish = 0) ";
                 sSQL += $"WHERE (a.xis_finish = 0) ";
                 sSQL += $") tree ";
                 sSQL += $"join BIS.dbo.Usr ac on  tree.xsCRM = ac.xsCRM ";
@@ -733,7 +733,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
                 string sSQL = $"SELECT A.UserID as xuser_in ,GroupID as xuser_out, B.xuser_name as xuser_in_name, C.xgroup_name as xuser_out_name, AddTime, ExpTime ";
                 sSQL += $"FROM BIS.dbo.UsrGroup  A left join BIS.dbo.Usr B on A.UserId = B.account ";
                 sSQL += $"left join BIS.SIS.Sisgrp C on right(xDatabase,3) + '-' + xgroup_no = A.GroupID ";
-                sSQL += $"WHERE  GroupID Like 'S2-R3-プリント課'";
+                sSQL += $"WHERE (0 = 0) ";
                 sSQL += $"AND ((0 = {nOperationType}) OR (UserID = @xuser_in)) ";
                 sSQL += $"AND ((0 = {nOperationType}) OR (GroupID = @xuser_out)) ";
                 sSQL += $"order by GroupID, UserID";
