@@ -132,6 +132,20 @@ namespace SyteLix.Tests
         }
 
         [Fact]
+        public async Task Dragging_a_user_onto_the_root_or_onto_a_member_adds_no_membership()
+        {
+            var cut = await Open();
+            await Press(cut, "查詢");
+            await cut.Find("#treeview li[data-uid='G1'] .e-icon-expandable").ClickAsync(new());
+
+            await Drag(cut, "u02", "0");
+            await Drag(cut, "u02", "u01");
+
+            Assert.Equal(1L, Database.Scalar("SELECT count(*) FROM secgrp"));
+            Assert.Equal("(0)群組[(G1)管理組[(u01)王小明] (G2)業務組]", Outline(cut, "#treeview"));
+        }
+
+        [Fact]
         public async Task Dragging_a_member_onto_its_group_again_is_refused()
         {
             var cut = await Open();

@@ -66,6 +66,10 @@ namespace SyteLix.Tests
             Assert.Equal("王大明", Cells("u01", 2)[1]);
             Database.Eventually(() => "王大明|a@b.c|LK|LK002|Y|U|3|工程師|M".Equals(Stored("u01")));
             Assert.Equal("new-pw", CryptoService.Decrypt(StoredPwd("u01")));
+
+            Click("新增");
+            Click("關閉");
+            Assert.Equal(new[] { "u01", "王大明" }, Cells("u01", 2));
         }
 
         [Fact]
@@ -84,7 +88,7 @@ namespace SyteLix.Tests
         }
 
         [Fact]
-        public void An_empty_number_password_or_enabled_and_a_level_outside_1_to_99_are_each_refused_with_their_toast()
+        public void An_empty_number_password_or_enabled_a_level_outside_1_to_99_and_a_number_in_use_are_each_refused_with_their_toast()
         {
             string[] Save(string without = null, string level = "3")
             {
@@ -102,6 +106,12 @@ namespace SyteLix.Tests
             Assert.Equal(new[] { "等級必須在 1 to 99 !" }, Save(level: "100"));
             Assert.Equal(new[] { "密碼不可為空白 !" }, Save(without: "密碼"));
             Assert.Equal(new[] { "是否啟用不可為空白 !" }, Save(without: "啟用"));
+            ClearToasts();
+            Set("使用者代號", "u01");
+            Set("啟用", "Y");
+            Click("儲存");
+            Assert.Single(Toasts);
+            Assert.Equal("u01", Value("使用者代號"));
 
             Assert.Equal(new[] { "u01", "u02" }, Keys);
             Assert.Equal(2L, Database.Scalar("SELECT count(*) FROM secuser"));

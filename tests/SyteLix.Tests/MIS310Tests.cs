@@ -126,18 +126,26 @@ namespace SyteLix.Tests
         }
 
         [Fact]
-        public void An_empty_number_or_name_is_refused_with_its_toast_and_nothing_is_stored()
+        public void An_empty_number_or_name_or_a_number_in_use_is_refused_with_its_toast_and_nothing_is_stored()
         {
             Click("新增");
             Set("類別名稱", "重量");
             Click("儲存");
             Assert.Equal(new[] { "類別代號不可為空白 !" }, Toasts);
+            Assert.Equal("重量", Value("類別名稱"));
 
             ClearToasts();
             Click("新增");
             Set("類別代號", "C1");
             Click("儲存");
             Assert.Equal(new[] { "類別名稱不可為空白 !" }, Toasts);
+
+            ClearToasts();
+            Set("類別代號", "A1");
+            Set("類別名稱", "重量");
+            Click("儲存");
+            Assert.Single(Toasts);
+            Assert.Equal("A1", Value("類別代號"));
 
             Assert.Equal(new[] { "A1", "B1" }, Keys);
             Assert.Equal(2L, Database.Scalar("SELECT count(*) FROM misckind"));
@@ -214,7 +222,18 @@ namespace SyteLix.Tests
         }
 
         [Fact]
-        public void An_empty_code_or_name_is_refused_with_its_toast_and_nothing_is_stored()
+        public void Closing_the_add_dialog_after_a_row_was_selected_leaves_that_row_as_it_was()
+        {
+            Click(Row("R"));
+            Click("新增");
+            Click("關閉");
+
+            Assert.Equal(new[] { "G", "R" }, Keys);
+            Assert.Empty(Toasts);
+        }
+
+        [Fact]
+        public void An_empty_code_or_name_or_a_code_in_use_is_refused_with_its_toast_and_nothing_is_stored()
         {
             Click("新增");
             Set("代碼名稱", "藍");
@@ -226,6 +245,13 @@ namespace SyteLix.Tests
             Set("代碼", "B");
             Click("儲存");
             Assert.Equal(new[] { "代碼名稱不可為空白 !" }, Toasts);
+
+            ClearToasts();
+            Set("代碼", "G");
+            Set("代碼名稱", "藍");
+            Click("儲存");
+            Assert.Single(Toasts);
+            Assert.Equal("G", Value("代碼"));
 
             Assert.Equal(new[] { "G", "R" }, Keys);
             Assert.Equal(3L, Database.Scalar("SELECT count(*) FROM miscode"));

@@ -247,7 +247,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             secUsers = await Task.Run(() => MisService.RetriveAsync_SecUser(parm, 1));
         }
 
-        private bool Add(SecUser arg_secuser)
+        private async Task<bool> Add(SecUser arg_secuser)
         {
             // 前檢查
             if (!Add_Before(arg_secuser))
@@ -255,7 +255,8 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
 
             // 密碼加密
             arg_secuser.Pwd = BrivaTec.Framework.CryptoService.Encrypt(arg_secuser.PwdDecrypt);
-            Task.Run(() => MisService.CreateAsync_SecUser(arg_secuser));
+            try { await MisService.CreateAsync_SecUser(arg_secuser); }
+            catch (Exception e) { Toaster.Add(e.Message, MatToastType.Danger, "新增失敗", "code"); return false; }
             // 加入前端清單
             secUsers.Insert(0, arg_secuser); //直接插入第一行，指定 index = 0
 
@@ -310,7 +311,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
 
         private void Delete()
         {
-            _isDelete = true;
+            _isDelete = false;
             if (secuser != null && string.IsNullOrEmpty(secuser.UserNo) == false)
             {
                 _index = secUsers.FindIndex(a => a.UserNo == secuser.UserNo);
@@ -347,14 +348,14 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             dialogIsOpen = true;
         }
 
-        private void OkClick()
+        private async Task OkClick()
         {
             // 密碼加密
             secuser.Pwd = BrivaTec.Framework.CryptoService.Encrypt(secuser.PwdDecrypt);
 
             if (_isEdit == false)
             {
-                if (Add(secuser))
+                if (await Add(secuser))
                     dialogIsOpen = false;
             }
             else
@@ -367,7 +368,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         private void CloseDialog() 
         {
             dialogIsOpen = false;
-            if (selectedSec != null && selectedSec.UserNo != null) // make sure null selection event also revert selection change to last selection
+            if (_isEdit && selectedSec != null && selectedSec.UserNo != null) // make sure null selection event also revert selection change to last selection
             {
                 secuser = selectedSec;
                 Edit(selectedSec);

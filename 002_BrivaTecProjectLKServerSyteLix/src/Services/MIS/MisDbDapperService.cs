@@ -208,7 +208,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
 
                 if (oMisCkinds != null && oMisCkinds.Result.Any())
                 {
-                    _oMisCkind = (MisCkind)await oMisCkinds;
+                    _oMisCkind = (await oMisCkinds).First();
                 }
             }
         }
@@ -300,7 +300,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
 
                 if (oMisCkinds != null && oMisCkinds.Result.Any())
                 {
-                    _oMisCkind = (MisCkind)await oMisCkinds;
+                    _oMisCkind = (await oMisCkinds).First();
                 }
             }
         }
@@ -327,7 +327,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
 
                 if (oMisCodes != null && oMisCodes.Result.Any())
                 {
-                    _oMisCode = (MisCode)await oMisCodes;
+                    _oMisCode = (await oMisCodes).First();
                 }
             }
         }
@@ -423,7 +423,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
 
                 if (oMisCodes != null && oMisCodes.Result.Any())
                 {
-                    _oMisCode = (MisCode)await oMisCodes;
+                    _oMisCode = (await oMisCodes).First();
                 }
             }
         }
@@ -527,7 +527,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
 
                 if (oMisGrps != null && oMisGrps.Result.Any())
                 {
-                    _oMisGrp = (MisGrp)await oMisGrps;
+                    _oMisGrp = (await oMisGrps).First();
                 }
             }
         }
@@ -580,7 +580,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
 
                 if (oMisGrps != null && oMisGrps.Result.Any())
                 {
-                    _oMisGrp = (MisGrp)await oMisGrps;
+                    _oMisGrp = (await oMisGrps).First();
                 }
             }
         }
@@ -627,7 +627,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
 
                 if (oSecUsers != null && oSecUsers.Result.Any())
                 {
-                    _oSecUser = (SecUser)await oSecUsers;
+                    _oSecUser = (await oSecUsers).First();
                 }
             }
         }

@@ -222,11 +222,12 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             misCodes = await MisService.RetriveAsync_MisCode(_misCode, 2);
         }
 
-        private bool Add(MisCode arg_miscode)
+        private async Task<bool> Add(MisCode arg_miscode)
         {
             if (!Add_Before(arg_miscode)) return false;
 
-            Task.Run(() => MisService.CreateAsync_MisCode(arg_miscode));
+            try { await MisService.CreateAsync_MisCode(arg_miscode); }
+            catch (Exception e) { Toaster.Add(e.Message, MatToastType.Danger, "新增失敗", "code"); return false; }
             misCodes.Insert(0, arg_miscode);
 
             return true;
@@ -267,7 +268,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         }
         private void Delete()
         {
-            _isDelete = true;
+            _isDelete = false;
             if (miscode != null && !string.IsNullOrEmpty(miscode.Ckind) && !string.IsNullOrEmpty(miscode.Code))
             {
                 _index = misCodes.FindIndex(a => a.Ckind == miscode.Ckind && a.Code == miscode.Code);
@@ -300,11 +301,11 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             }
             dialogIsOpen = true;
         }
-        private void OkClick()
+        private async Task OkClick()
         {
             if (!_isEdit)
             {
-                if (Add(miscode)) dialogIsOpen = false;
+                if (await Add(miscode)) dialogIsOpen = false;
             }
             else
             {
@@ -315,7 +316,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         private void CloseDialog()
         {
             dialogIsOpen = false;
-            if (selectedMis != null && selectedMis.Code != null)
+            if (_isEdit && selectedMis != null && selectedMis.Code != null)
             {
                 miscode = selectedMis;
                 Edit(selectedMis);

@@ -4,6 +4,7 @@ using BrivaTec.Project.LK.Server.SyteLix.Pages.MIS;
 using BrivaTec.Project.LK.Server.SyteLix.Services.MIS;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
+using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
@@ -34,11 +35,12 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         }
 
         /* 呼叫 DB方法 - 資料新增 (含:資料驗證)*/
-        private bool Add(MisCkind arg_misckind)
+        private async Task<bool> Add(MisCkind arg_misckind)
         {
             if (!Add_Before(arg_misckind)) { return false; }
 
-            Task.Run(() => MisService.CreateAsync_MisCkind(arg_misckind));
+            try { await MisService.CreateAsync_MisCkind(arg_misckind); }
+            catch (Exception e) { Toaster.Add(e.Message, MatToastType.Danger, "新增失敗", "code"); return false; }
             misCkinds.Insert(0, arg_misckind);
             return true;
         }
@@ -81,7 +83,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         /* 呼叫 DB方法資料刪除 */
         private void Delete()
         {
-            _isDelete = true;
+            _isDelete = false;
             if (misckind != null && !string.IsNullOrEmpty(misckind.Ckind))
             {
                 _index = misCkinds.FindIndex(a => a.Ckind == misckind.Ckind);
@@ -121,12 +123,11 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         }
 
         /* 確認按鈕 */
-        private void OkClick()
+        private async Task OkClick()
         {
-            dialogIsOpen = false;
             if (!_isEdit)
             {
-                if (Add(misckind)) dialogIsOpen = false;
+                if (await Add(misckind)) dialogIsOpen = false;
             }
             else
             {
@@ -137,7 +138,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         private void CloseDialog()
         {
             dialogIsOpen = false;
-            if (selectedMis != null && selectedMis.Ckind != null)
+            if (_isEdit && selectedMis != null && selectedMis.Ckind != null)
             {
                 misckind = selectedMis;
                 Edit(selectedMis);

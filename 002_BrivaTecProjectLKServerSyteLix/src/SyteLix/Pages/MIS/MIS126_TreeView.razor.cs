@@ -614,7 +614,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             {
                 if (selectedNodeInfo[0].ParentId == "0")//移除群組
                 {
-                    RemoveMisGrp();
+                    if (!await RemoveMisGrp()) return;
 
                     ToastTitle = Toasts[1].Title;
                     ToastContent = Contents[1];
@@ -625,7 +625,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
                 }
                 else//移除次選單使用者
                 {
-                    RemoveSecGrp();
+                    if (!await RemoveSecGrp()) return;
                     ToastTitle = Toasts[1].Title;
                     ToastContent = Contents[2];
                     ToastCssClass = Toasts[1].CssClass;
@@ -701,6 +701,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             {
                 var _droppednode = treeMisGrp.GetTreeData(args.DroppedNodeData.Id);//目標單位名稱
                 args.Cancel = true;//取消預設拖放
+                if (_droppednode[0].ParentId != "0") return;//只有群組可加入使用者
                                    //若群組目標為沒有次項目錄
                 if (!_droppednode[0].HasSubFolders)
                 {
@@ -774,7 +775,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         }
 
         //彈出式視窗-按下確認
-        private void OnSubmit()
+        private async Task OnSubmit()
         {
             if (_isEdit)
             {
@@ -786,7 +787,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
                     GrpName = grpName,
                 };
                 //修改-群組(資料庫)
-                Task.Run(() => MisService.UpdateAsync_MisGrp(_misGrp));
+                if (!await SaveAsync(() => MisService.UpdateAsync_MisGrp(_misGrp))) return;
                 //修改-群組(tree)
                 misGrpsTree.Where(x => x.Id == selectedId).ToList()[0].FolderName = "(" + grpNo + ")" + grpName;
                 #endregion
@@ -808,7 +809,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
                     return;
                 }
                 //新增-群組(資料庫)
-                Task.Run(() => MisService.CreateAsync_MisGrp(_misGrp));
+                if (!await SaveAsync(() => MisService.CreateAsync_MisGrp(_misGrp))) return;
                 //新增-群組(tree)
                 misGrpsTree.Add(new TreeItem()
                 {
@@ -872,6 +873,25 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             ToastObj.Show();
         }
 
+        //寫入資料庫，失敗時顯示錯誤提示
+        private async Task<bool> SaveAsync(Func<Task> save)
+        {
+            try
+            {
+                await save();
+                return true;
+            }
+            catch (Exception)
+            {
+                ToastTitle = Toasts[3].Title;
+                ToastContent = Toasts[3].Content;
+                ToastCssClass = Toasts[3].CssClass;
+                await Task.Delay(100);
+                await ToastObj.Show();
+                return false;
+            }
+        }
+
         //新增群組
         private void AddMisGrp()
         {
@@ -885,24 +905,24 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         }
 
         //移除群組
-        private void RemoveMisGrp()
+        private async Task<bool> RemoveMisGrp()
         {
             MisGrp _misGrp = new MisGrp();
             _misGrp.GrpNo = selectedId;
 
             //移除群組(資料庫)
-            Task.Run(() => MisService.DeleteAsync_MisGrp(_misGrp));
+            if (!await SaveAsync(() => MisService.DeleteAsync_MisGrp(_misGrp))) return false;
 
             //取得選中群組之tree
             var _trees = treeMisGrp.GetTreeData(selectedId);
 
             //後端移除群組(tree)
             misGrpsTree.Remove(_trees.ElementAt<TreeItem>(0));
-            return;
+            return true;
         }
 
         //移除群組中之使用者
-        private void RemoveSecGrp()
+        private async Task<bool> RemoveSecGrp()
         {
             var _trees = treeMisGrp.GetTreeData(selectedId);
 
@@ -911,11 +931,11 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             _secGrp.UserNo = _trees[0].Id;
 
             //移除次選單(資料庫)
-            Task.Run(() => MisService.DeleteAsync_SecGrp(_secGrp));
+            if (!await SaveAsync(() => MisService.DeleteAsync_SecGrp(_secGrp))) return false;
 
             //後端移除(tree)
             misGrpsTree.Remove(_trees.ElementAt<TreeItem>(0));
-            return;
+            return true;
         }
 
         //總控鈕
