@@ -140,7 +140,6 @@ namespace BrivaTec.Framework
             {
                 var myAes = new AesCryptoServiceProvider();
 
-                var md5 = new MD5CryptoServiceProvider();
                 var sha256 = new SHA256CryptoServiceProvider();
                 var keybytes = sha256.ComputeHash(Encoding.UTF8.GetBytes(CryptoKey));
                 var ivbytes = RandomNumberGenerator.GetBytes(16);
@@ -179,13 +178,12 @@ namespace BrivaTec.Framework
             try
             {
                 var myAes = new AesCryptoServiceProvider();
-                var md5 = new MD5CryptoServiceProvider();
                 var sha256 = new SHA256CryptoServiceProvider();
                 var keybytes = sha256.ComputeHash(Encoding.UTF8.GetBytes(CryptoKey));
-                var ivbytes = Convert.FromBase64String(SourceStr)[..16];
+                var SourceBytes = Convert.FromBase64String(SourceStr);
+                var ivbytes = SourceBytes[..16];
                 myAes.Key = keybytes;
                 myAes.IV = ivbytes;
-                var SourceBytes = Convert.FromBase64String(SourceStr);
                 using (var ms = new MemoryStream())
                 {
                     using (var cs = new CryptoStream(ms, myAes.CreateDecryptor(), CryptoStreamMode.Write))

@@ -321,7 +321,6 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
                 snackBar = true;
                 Task.Run(() => MisService.DeleteAsync_SecUser(secuser));
                 secUsers.RemoveAll(x => x.UserNo == secuser.UserNo);
-                _isDelete = false;
                 StateHasChanged();
             }
         }

@@ -277,7 +277,6 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
                 Task.Run(() => MisService.DeleteAsync_MisCode(miscode));
                 misCodes.RemoveAll(x => x.Ckind == miscode.Ckind && x.Code == miscode.Code);
 
-                _isDelete = false;
                 StateHasChanged();
             }
         }

@@ -91,7 +91,6 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
                 snackBar = true;
                 Task.Run(() => MisService.DeleteAsync_MisCkind(misckind));
                 misCkinds.RemoveAll(x => x.Ckind == misckind.Ckind);
-                _isDelete = false;
                 StateHasChanged();
             }
         }
