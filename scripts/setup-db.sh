@@ -14,5 +14,5 @@ as_postgres() { su postgres -c "psql -v ON_ERROR_STOP=1 -tAc \"$1\""; }
     as_postgres "CREATE DATABASE sytelix OWNER sytelix"
 export PGPASSWORD=sytelix
 if [ "$(psql -h localhost -U sytelix -d sytelix -tAc "SELECT to_regclass('misunit') IS NOT NULL")" != t ]; then
-    psql -q -v ON_ERROR_STOP=1 -h localhost -U sytelix -d sytelix -f 003_webappEVTENEX/src/SyteLix/Data/schema.sql
+    psql -q -v ON_ERROR_STOP=1 -h localhost -U sytelix -d sytelix -f src/BrivaTec.Project.LK.Server.SyteLix/Data/schema.sql
 fi
