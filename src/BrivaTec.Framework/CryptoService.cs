@@ -55,7 +55,7 @@ namespace BrivaTec.Framework
                 }
                 codedString += AddZero(ToChar(ch));
             }
-            return codedString.Trim().ToString();
+            return codedString.Trim();
         }
 
         /// <summary>
@@ -88,17 +88,17 @@ namespace BrivaTec.Framework
                     uncodedString = uncodedString + (Convert.ToChar(ToChar(intTemp + (_baseint + i)))).ToString();
                 }
             }
-            return Encoding.UTF8.GetString(Encoding.Latin1.GetBytes(uncodedString)).Trim().ToString();
+            return Encoding.UTF8.GetString(Encoding.Latin1.GetBytes(uncodedString)).Trim();
         }
 
-        private static string AddZero(int baseString)
+        private static string AddZero(int number)
         {
             string result = null;
-            switch (baseString.ToString().Length)
+            switch (number.ToString().Length)
             {
-                case 3: result = baseString.ToString(); break;
-                case 2: result = "0" + baseString.ToString(); break;
-                case 1: result = "00" + baseString.ToString(); break;
+                case 3: result = number.ToString(); break;
+                case 2: result = "0" + number.ToString(); break;
+                case 1: result = "00" + number.ToString(); break;
             }
             return result;
         }
@@ -122,9 +122,9 @@ namespace BrivaTec.Framework
         {
             var basecode = 0;
             var asciiEncoding = new ASCIIEncoding();
-            var psda = asciiEncoding.GetBytes(password);
-            foreach (var psdChar in psda) { basecode += Convert.ToInt32(psdChar); }
-            return 32 + Convert.ToInt32(System.DateTime.Now.Second % 10) + Convert.ToInt32(basecode / password.Length);
+            var passwordBytes = asciiEncoding.GetBytes(password);
+            foreach (var passwordByte in passwordBytes) { basecode += Convert.ToInt32(passwordByte); }
+            return 32 + System.DateTime.Now.Second % 10 + basecode / password.Length;
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace BrivaTec.Framework
         /// <returns></returns>
         public static string AesDecryptBase64(string SourceStr, string CryptoKey)
         {
-            string EncryptStr = "";
+            string DecryptStr = "";
             try
             {
                 var myAes = new AesCryptoServiceProvider();
@@ -190,7 +190,7 @@ namespace BrivaTec.Framework
                     {
                         cs.Write(SourceBytes, 16, SourceBytes.Length - 16);
                         cs.FlushFinalBlock();
-                        EncryptStr = Encoding.UTF8.GetString(ms.ToArray());
+                        DecryptStr = Encoding.UTF8.GetString(ms.ToArray());
                     }
                 }
             }
@@ -198,7 +198,7 @@ namespace BrivaTec.Framework
             {
                 throw new ArgumentException(ex.Message);
             }
-            return EncryptStr;
+            return DecryptStr;
         }
 
 

@@ -78,9 +78,6 @@ namespace BrivaTec.Project.LK.Server.SyteLix
 
             services.AddRazorPages();
 
-
-            services.AddSyncfusionBlazor();
-
         }
 
         public void Configure(IApplicationBuilder app, IWebHostEnvironment env)

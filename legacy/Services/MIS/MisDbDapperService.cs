@@ -592,7 +592,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
         }
 
         //返回用戶樹狀結構
-        public List<TreeItem1> Retrive_SecUserTree(SecUser arg_secUser, int nOperationType)
+        public List<SecUserTreeItem> Retrive_SecUserTree(SecUser arg_secUser, int nOperationType)
         {
             try
             {
@@ -614,7 +614,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
                 sSQL += $"ORDER BY U.xuser_no";
                 using (SqlConnection conn = new SqlConnection(_connectionString))
                 {
-                    return conn.Query<TreeItem1>(sSQL).ToList();
+                    return conn.Query<SecUserTreeItem>(sSQL).ToList();
                 }
             }
             catch (Exception e)

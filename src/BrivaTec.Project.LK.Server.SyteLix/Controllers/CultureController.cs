@@ -6,7 +6,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Controllers
     [Route("[controller]/[action]")]
     public class CultureController : Controller
     {
-        public IActionResult SetCulture(string culture        , string redirectUri)
+        public IActionResult SetCulture(string culture, string redirectUri)
         {
             Response.Cookies.Append(
                 CookieRequestCultureProvider.DefaultCookieName,

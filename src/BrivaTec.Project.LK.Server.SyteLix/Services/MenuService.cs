@@ -16,12 +16,10 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services
         {
 
 
-            IEnumerable<MenuInfo> IEnumerableMenu = new List<MenuInfo>
+            return new List<MenuInfo>
                 {
                     new MenuInfo{ MenuId = "99999", MenuName = new SyncfusionLocalizer().Get("MenuName99999"), isClicked = false, Enabled = "Y", ParentMenuId = "0", PageName = ""},
                 };
-            
-            return IEnumerableMenu;
 
         }
     }

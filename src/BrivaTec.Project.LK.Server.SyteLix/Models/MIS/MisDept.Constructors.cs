@@ -9,12 +9,12 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Models.MIS
         {
         }
 
-        public MisDept(string facno, string depno, string depname, string upleave)
+        public MisDept(string facno, string depno, string depname, string uplevel)
         {
             FacNo = facno;
             DepNo = depno;
             DepName = depname;
-            UpLevel = upleave;
+            UpLevel = uplevel;
         }
     }
 }

@@ -22,7 +22,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
 
     public class MIS126_TreeView : ComponentBase
     {
-        //36.註冊服務L
+        //註冊服務
         [Inject]
         private IMisService MisService { get; set; }
 
@@ -33,7 +33,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
 
         // 定義TreeView元件
         SfTreeView<TreeItem> treeMisGrp;
-        SfTreeView<TreeItem1> treeSecUser;
+        SfTreeView<SecUserTreeItem> treeSecUser;
 
         // 選中之節點ID,Name,清單
         private string selectedId;
@@ -68,7 +68,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         private List<MisGrp> misGrps { get; set; } = new List<MisGrp>();
         private List<SecUser> secUsers { get; set; } = new List<SecUser>();
         private List<TreeItem> misGrpsTree = new List<TreeItem>();
-        private List<TreeItem1> secUsersTree = new List<TreeItem1>();
+        private List<SecUserTreeItem> secUsersTree = new List<SecUserTreeItem>();
         private List<MisUnit> misUnits { get; set; } = new List<MisUnit>();
         private List<MisDept> misDepts { get; set; } = new List<MisDept>();
 
@@ -370,13 +370,13 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             // 使用者樹狀
             builder.OpenElement(138, "div");
             builder.AddAttribute(139, "id", "treeview1");
-            builder.OpenComponent<SfTreeView<TreeItem1>>(140);
+            builder.OpenComponent<SfTreeView<SecUserTreeItem>>(140);
             builder.AddAttribute(141, "AllowDragAndDrop", true);
             builder.AddAttribute(142, "ChildContent", (RenderFragment)(tree =>
             {
-                tree.OpenComponent<TreeViewFieldsSettings<TreeItem1>>(143);
+                tree.OpenComponent<TreeViewFieldsSettings<SecUserTreeItem>>(143);
                 tree.AddAttribute(144, "Id", "Id");
-                tree.AddAttribute(145, "DataSource", (IEnumerable<TreeItem1>)secUsersTree);
+                tree.AddAttribute(145, "DataSource", (IEnumerable<SecUserTreeItem>)secUsersTree);
                 tree.AddAttribute(146, "Text", "FolderName");
                 tree.AddAttribute(147, "ParentID", "ParentId");
                 tree.AddAttribute(148, "HasChildren", "HasSubFolders");
@@ -384,11 +384,11 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
                 tree.AddAttribute(150, "HtmlAttributes", "htmlAttribute");
                 tree.CloseComponent();
                 tree.AddMarkupContent(151, "\r\n");
-                tree.OpenComponent<TreeViewEvents<TreeItem1>>(152);
+                tree.OpenComponent<TreeViewEvents<SecUserTreeItem>>(152);
                 tree.AddAttribute(153, "OnNodeDragStop", EventCallback.Factory.Create<DragAndDropEventArgs>(this, nodeDragSecUser));
                 tree.CloseComponent();
             }));
-            builder.AddComponentReferenceCapture(154, value => treeSecUser = (SfTreeView<TreeItem1>)value);
+            builder.AddComponentReferenceCapture(154, value => treeSecUser = (SfTreeView<SecUserTreeItem>)value);
             builder.CloseComponent();
             builder.CloseElement();
             builder.CloseElement();
@@ -694,10 +694,10 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             //目標清單
             var _draggedNode = treeSecUser.GetTreeData(args.DraggedNodeData.Id);//被拉的目標單位名稱
 
-            var _classname = await JSRuntime.InvokeAsync<Boolean>("treeview1", args.Top, args.Left);//目標單位名稱
+            var _isOnMisGrpTree = await JSRuntime.InvokeAsync<Boolean>("treeview1", args.Top, args.Left);//目標單位名稱
 
             //判斷清單 : 若為次選單名稱
-            if (_classname)
+            if (_isOnMisGrpTree)
             {
                 var _droppednode = treeMisGrp.GetTreeData(args.DroppedNodeData.Id);//目標單位名稱
                 args.Cancel = true;//取消預設拖放
@@ -869,7 +869,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             ToastTitle = Toasts[arg_title].Title;
             ToastContent = Contents[arg_content];
             ToastCssClass = Toasts[arg_title].CssClass;
-            var _var = Task.Delay(100);
+            _ = Task.Delay(100);
             ToastObj.Show();
         }
 
@@ -954,7 +954,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
                 {"class","tree_2" }
             });
             secUsersTree.ToList().ForEach(x => x.IconCss = "e-icons e-list-settings");//節點icon
-            secUsersTree.Add(new TreeItem1()
+            secUsersTree.Add(new SecUserTreeItem()
             {
                 Id = "0",
                 ParentId = null,

@@ -210,7 +210,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         private RenderFragment AutocompleteList(string label, string[] items, string value, Action<string> setValue) => builder =>
         {
             builder.OpenComponent<MatAutocompleteList<string>>(0);
-            builder.AddAttribute(1, "Items", (IEnumerable<string>)items);
+            builder.AddAttribute(1, "Items", items);
             builder.AddAttribute(2, "Label", label);
             builder.AddAttribute(3, "ShowClearButton", true);
             builder.AddAttribute(4, "Value", value);
@@ -268,26 +268,26 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
             // * 束前檢查(欄位檢索)
             var checkFlag = true;
             string title = "欄位驗證";
-            string source = "code";
+            string cssClass = "code";
 
             if (arg_secuser is null || string.IsNullOrEmpty(arg_secuser.UserNo))
             {
-                Toaster.Add("使用者代號不可為空白 !", MatToastType.Primary, title, source);
+                Toaster.Add("使用者代號不可為空白 !", MatToastType.Primary, title, cssClass);
                 checkFlag = false;
             }
             if (arg_secuser.UClass <= 0 || arg_secuser.UClass >= 100)
             {
-                Toaster.Add("等級必須在 1 to 99 !", MatToastType.Primary, title, source);
+                Toaster.Add("等級必須在 1 to 99 !", MatToastType.Primary, title, cssClass);
                 checkFlag = false;
             }
             if (string.IsNullOrEmpty(arg_secuser.Pwd))
             {
-                Toaster.Add("密碼不可為空白 !", MatToastType.Primary, title, source);
+                Toaster.Add("密碼不可為空白 !", MatToastType.Primary, title, cssClass);
                 checkFlag = false;
             }
             if (string.IsNullOrEmpty(arg_secuser.Enabled))
             {
-                Toaster.Add("是否啟用不可為空白 !", MatToastType.Primary, title, source);
+                Toaster.Add("是否啟用不可為空白 !", MatToastType.Primary, title, cssClass);
                 checkFlag = false;
             }
 
@@ -376,15 +376,15 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
 
          private void SelectionChangedEvent(object sec)
         {
-            var temp = (SecUser)sec;
-            if (temp != null)
+            var selection = (SecUser)sec;
+            if (selection != null)
             {
-                temp.PwdDecrypt = BrivaTec.Framework.CryptoService.Decrypt(temp.Pwd);
-                secuser = temp;
+                selection.PwdDecrypt = BrivaTec.Framework.CryptoService.Decrypt(selection.Pwd);
+                secuser = selection;
 
                 // 畫面不具叫回正確 PwdDecrypt 值，應由物件取之
-                selectedSec = new SecUser(temp.UserNo, temp.UserName, temp.Pwd, temp.PwdDecrypt,
-                              temp.Email, temp.PFacno, temp.PDepno, temp.Enabled, temp.UType, temp.UClass, temp.ProTitle, temp.Sex, temp.c_UserNoName);
+                selectedSec = new SecUser(selection.UserNo, selection.UserName, selection.Pwd, selection.PwdDecrypt,
+                              selection.Email, selection.PFacno, selection.PDepno, selection.Enabled, selection.UType, selection.UClass, selection.ProTitle, selection.Sex, selection.c_UserNoName);
             }
             else
             {

@@ -234,23 +234,23 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
         }
         private bool Add_Before(MisCode arg_miscode)
         {
-            bool blnRtn = true;
-            string strGroup = "欄位驗證";
-            string strForm = "code";
+            bool isValid = true;
+            string title = "欄位驗證";
+            string cssClass = "code";
             if (arg_miscode == null || string.IsNullOrEmpty(arg_miscode.Code))
             {
-                Toaster.Add("代碼不可為空白 !", MatToastType.Primary, strGroup, strForm);
-                blnRtn = false;
+                Toaster.Add("代碼不可為空白 !", MatToastType.Primary, title, cssClass);
+                isValid = false;
             }
 
             if (string.IsNullOrEmpty(arg_miscode.Cdesc))
             {
-                Toaster.Add("代碼名稱不可為空白 !", MatToastType.Primary, strGroup, strForm);
-                blnRtn = false;
+                Toaster.Add("代碼名稱不可為空白 !", MatToastType.Primary, title, cssClass);
+                isValid = false;
             }
-            if (blnRtn) Toaster.Clear();
+            if (isValid) Toaster.Clear();
 
-            return blnRtn;
+            return isValid;
         }
         private bool Edit(MisCode arg_miscode)
         {
@@ -325,11 +325,11 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Pages.MIS
 
         private void SelectionChangedEvent(object mis)
         {
-            MisCode misCode = (MisCode)mis;
-            if (misCode != null)
+            MisCode selection = (MisCode)mis;
+            if (selection != null)
             {
-                this.miscode = misCode;
-                selectedMis = new MisCode(misCode.Ckind, misCode.Code, misCode.Cdesc, misCode.Status, misCode.Cdesc_s, misCode.Cdesc_e, misCode.Cdesc_j, misCode.Cdesc_o, misCode.Memo);
+                this.miscode = selection;
+                selectedMis = new MisCode(selection.Ckind, selection.Code, selection.Cdesc, selection.Status, selection.Cdesc_s, selection.Cdesc_e, selection.Cdesc_j, selection.Cdesc_o, selection.Memo);
             }
             else
             {

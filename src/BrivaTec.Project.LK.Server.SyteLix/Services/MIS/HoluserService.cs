@@ -11,9 +11,9 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
     {
         public Task<IQueryable<Holuser>> GetAsync()
         {
-            var divSPs = (from d in this.SSLDbContextInstance.Holuser
-                          select d);
-            return Task.FromResult(divSPs);
+            var query = (from d in this.SSLDbContextInstance.Holuser
+                         select d);
+            return Task.FromResult(query);
         }
 
         public async Task<Holuser> GetAsync(int id)
@@ -27,7 +27,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
         public async Task<bool> AddAsync(Holuser paraObject)
         {
             this.SSLDbContextInstance.Holuser.Add(paraObject);
-            int flag = await this.SSLDbContextInstance.SaveChangesAsync();
+            await this.SSLDbContextInstance.SaveChangesAsync();
 
             return true;
         }
@@ -35,9 +35,9 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
         public async Task<bool> UpdateAsync(Holuser paraObject)
         {
 
-            var Entry = this.SSLDbContextInstance.Holuser.Update(paraObject).Entity;
+            this.SSLDbContextInstance.Holuser.Update(paraObject);
 
-            int flag = await this.SSLDbContextInstance.SaveChangesAsync();
+            await this.SSLDbContextInstance.SaveChangesAsync();
 
             return true;
 
@@ -45,8 +45,8 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
         public async Task<bool> DeleteAsync(Holuser paraObject)
         {
             this.SSLDbContextInstance.Holuser.Attach(paraObject);
-            var Entry = this.SSLDbContextInstance.Holuser.Remove(paraObject).Entity;
-            int flag = await this.SSLDbContextInstance.SaveChangesAsync();
+            this.SSLDbContextInstance.Holuser.Remove(paraObject);
+            await this.SSLDbContextInstance.SaveChangesAsync();
 
             return true;
 

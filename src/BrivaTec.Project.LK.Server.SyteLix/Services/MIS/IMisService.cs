@@ -70,7 +70,7 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
         List<SecUser> Retrive_SecUser(SecUser arg_secUser, int nOperationType);
 
         // For MultiTable
-        List<TreeItem1> Retrive_SecUserTree(SecUser arg_secUser, int nOperationType);
+        List<SecUserTreeItem> Retrive_SecUserTree(SecUser arg_secUser, int nOperationType);
         #endregion
 
         // For Login

@@ -601,11 +601,11 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
                 if (con.State == ConnectionState.Closed)
                     con.Open();
 
-                SecUser? oSecUsers = await con.QueryFirstOrDefaultAsync<SecUser>("SP_SecUser_CUD", SetParmeters_SecUser_CUD(arg_secUser, (int)Supports.Parm_CRUD.Create), commandType: CommandType.StoredProcedure);
+                SecUser? oNewSecUser = await con.QueryFirstOrDefaultAsync<SecUser>("SP_SecUser_CUD", SetParmeters_SecUser_CUD(arg_secUser, (int)Supports.Parm_CRUD.Create), commandType: CommandType.StoredProcedure);
 
-                if (oSecUsers != null)
+                if (oNewSecUser != null)
                 {
-                    _oSecUser = oSecUsers;
+                    _oSecUser = oNewSecUser;
                 }
             }
         }
@@ -733,21 +733,21 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
 
             return _oSecUsers;
         }
-        public List<TreeItem1> Retrive_SecUserTree(SecUser arg_secUser, int nOperationType)
+        public List<SecUserTreeItem> Retrive_SecUserTree(SecUser arg_secUser, int nOperationType)
         {
 
-            List<TreeItem1>? _oSecUsers = new List<TreeItem1>();
+            List<SecUserTreeItem>? _oSecUsers = new List<SecUserTreeItem>();
 
             using (IDbConnection con = new SqlConnection(_connectionString))
             {
                 if (con.State == ConnectionState.Closed)
                     con.Open();
 
-                var oSecUsers = con.Query<TreeItem1>("SP_SecUser_R", SetParmeters_SecUser_R(arg_secUser, nOperationType), commandType: CommandType.StoredProcedure);
+                var oSecUsers = con.Query<SecUserTreeItem>("SP_SecUser_R", SetParmeters_SecUser_R(arg_secUser, nOperationType), commandType: CommandType.StoredProcedure);
 
                 if (oSecUsers != null && oSecUsers.Any())
                 {
-                    _oSecUsers = (List<TreeItem1>)oSecUsers;
+                    _oSecUsers = (List<SecUserTreeItem>)oSecUsers;
                 }
             }
             return _oSecUsers;
@@ -831,11 +831,11 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Services.MIS
                 if (con.State == ConnectionState.Closed)
                     con.Open();
 
-                SecGrp? oSecGrps = await con.QueryFirstOrDefaultAsync<SecGrp>("SP_SecGrp_CUD", SetParmeters_SecGrp(arg_secGrp, (int)Supports.Parm_CRUD.Create), commandType: CommandType.StoredProcedure);
+                SecGrp? oNewSecGrp = await con.QueryFirstOrDefaultAsync<SecGrp>("SP_SecGrp_CUD", SetParmeters_SecGrp(arg_secGrp, (int)Supports.Parm_CRUD.Create), commandType: CommandType.StoredProcedure);
 
-                if (oSecGrps != null)
+                if (oNewSecGrp != null)
                 {
-                    _oSecGrp = oSecGrps;
+                    _oSecGrp = oNewSecGrp;
                 }
             }
         }

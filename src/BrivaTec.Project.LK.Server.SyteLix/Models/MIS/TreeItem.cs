@@ -50,9 +50,9 @@ namespace BrivaTec.Project.LK.Server.SyteLix.Models.MIS
     }
 
     /// <summary>
-    /// TreeItem1
+    /// SecUserTreeItem
     /// </summary>
-    public class TreeItem1
+    public class SecUserTreeItem
     {
         /// <summary>
         /// ID
